@@ -13,17 +13,14 @@ using Avalonia.Media;
 using Avalonia.Media.Imaging;
 using Avalonia.Media.Immutable;
 using Avalonia.Platform;
-using ControladorVeiculo.Apresentacao.Addons.Connection;
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Headers;
 using Solribex.Apresentacao.Avalonia.Inputs.TextBoxTypes.NumericTextBoxes;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Apresentacao.Base.enums.Botoes;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Assets;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes.ModuloBase;
-using Solribex.Maquina.ServicoDados.Assets;
 
 public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<
     ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo,
@@ -40,11 +37,6 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<
     private DialogHost SalvarPopUp;
     private DialogHost PopUpNaoSalvo;
     private DialogHost ErroPopUp;
-
-    public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
-    {
-        InitializeComponent();
-    }
 
     protected override void IniciarApresentacao()
     {
@@ -169,7 +161,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<
             VerticalAlignment = VerticalAlignment.Bottom,
         };
         botaoSalvar.Classes.Add("NavegacaoAzul");
-        botaoSalvar.Bind(Button.CommandProperty, new Binding("SalvarCommand"));
+        botaoSalvar.Bind(Button.CommandProperty, new Binding("ComandoSalvar"));
         botaoSalvar.Bind(InputElement.IsEnabledProperty, new Binding("PodeSalvar"));
         Grid.SetRow(botaoSalvar, 1);
         gradePrincipal.Children.Add(botaoSalvar);

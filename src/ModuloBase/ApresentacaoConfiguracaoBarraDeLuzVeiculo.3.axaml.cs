@@ -19,9 +19,8 @@ using global::Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.Modu
 using ModeloApresentacao.Assets;
 using ModeloApresentacao.Configuracoes.ModuloBase;
 using Solribex.Apresentacao.Avalonia.Buttons;
-using Solribex.Framework.Infraestrutura.Modelo;
 
-public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, IdentidadeTipoControladorNavegacao, Void>
+public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, IdentidadeTipoControladorNavegacao>
 {
     public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
     {
@@ -39,14 +38,14 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
         return StreamGeometry.Parse("M21.375,50C20.53125,50 19.78125,49.71875 19.21875,49.15625L1.21875,31.15625C0,30.03125 0,28.0625 1.21875,26.9375L19.21875,8.9375C20.34375,7.71875 22.3125,7.71875 23.4375,8.9375C24.65625,10.0625 24.65625,12.03125 23.4375,13.15625L7.59375,29L23.4375,44.9375C24.65625,46.0625 24.65625,48.03125 23.4375,49.15625C22.875,49.71875 22.125,50 21.375,50z M39.375,50C38.53125,50 37.78125,49.71875 37.21875,49.15625C36,48.03125 36,46.0625 37.21875,44.9375L53.0625,29L37.21875,13.15625C36,12.03125 36,10.0625 37.21875,8.9375C38.34375,7.71875 40.3125,7.71875 41.4375,8.9375L59.4375,26.9375C60.65625,28.0625 60.65625,30.03125 59.4375,31.15625L41.4375,49.15625C40.875,49.71875 40.125,50 39.375,50z");
     }
 
-    private static FuncDataTemplate<object> CriarTemplatePopUpSucesso()
+    private FuncDataTemplate<object> CriarTemplatePopUpSucesso()
     {
         // Both template parameters are ignored, so every use builds a new control tree whatever
         // data is passed in.
         return new FuncDataTemplate<object>((_, _) => CriarConteudoPopUpSucesso());
     }
 
-    private static Control CriarConteudoPopUpSucesso()
+    private Control CriarConteudoPopUpSucesso()
     {
         // The backdrop has the same 1280×800 size as the grid, so the dim layer covers that whole
         // area behind the card.
@@ -79,12 +78,13 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
         };
 
         var botaoFechar = new VButton();
-        // The close command is bound by element name, so an element named "SalvarPopUp" must be
-        // reachable from where the pop-up is shown. Its DialogHost's close-dialog command is what
+        // The close command is bound by element name, looked up in this screen's name scope, so an
+        // element named "SalvarPopUp" must be registered there. Its DialogHost's close-dialog command is what
         // dismisses the dialog.
         botaoFechar.Bind(Button.CommandProperty, new Binding
         {
             ElementName = "SalvarPopUp",
+            NameScope = new System.WeakReference<INameScope>(NameScope.GetNameScope(this)!),
             Path = DialogHost.CloseDialogCommandProperty.Name
         });
         botaoFechar.Height = 70;

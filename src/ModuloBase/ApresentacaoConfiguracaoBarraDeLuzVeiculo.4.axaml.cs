@@ -1,20 +1,24 @@
 namespace Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.Configuracoes.ModuloBase;
 
+using Avalonia.Controls.Templates;
 using Avalonia.Markup.Xaml;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes.ModuloBase;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
 
-public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, IdentidadeTipoControladorNavegacao, Void>
+public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, IdentidadeTipoControladorNavegacao>
 {
     /// <summary>
     /// Code-behind for the XAML error popup; the generic base supplies the presentation model and
-    /// navigation identity, and the view has no logic of its own.
+    /// navigation identity. Registers the three pop-up templates under the keys the dialog hosts
+    /// read, then builds the screen in code.
     /// </summary>
-    public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
+    private void InitializeInternalComponent()
     {
-        // Builds the visual tree from the markup; controls declared there are not available until
-        // this runs.
+        // Loads the markup, which holds the error popup template (PopUpErro) among the resources.
         AvaloniaXamlLoader.Load(this);
+        Resources["PopUpSalvar"] = CriarTemplatePopUpSucesso();
+        Resources["PopUpNaoSalvo"] = new FuncDataTemplate<object>((_, _) => CriarAvisoConfiguracoesNaoSalvas());
+        InitializeComponent();
     }
 }

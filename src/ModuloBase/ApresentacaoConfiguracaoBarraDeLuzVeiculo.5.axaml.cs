@@ -11,16 +11,9 @@ using Avalonia.Markup.Xaml;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes.ModuloBase;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Assets;
-using Solribex.Infraestrutura.Mensageria.Logs;
-using Solribex.Framework.Servicos.Comandos.Logs;
 namespace Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.Configuracoes.ModuloBase;
-public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, IdentidadeTipoControladorNavegacao, Void>
+public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, IdentidadeTipoControladorNavegacao>
 {
-    public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Builds the overlay that warns the settings were not saved, offering Close and Save.
     /// </summary>

@@ -1,6 +1,5 @@
 using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Cadastro.ModeloAplicacao;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes;
@@ -13,11 +12,6 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<
     IdentidadeTipoControladorNavegacao
 >
 {
-    public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
-    {
-        InitializeComponent();
-    }
-
     protected override void OnLoaded(RoutedEventArgs e)
     {
         base.OnLoaded(e);
@@ -33,7 +27,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<
     {
         // The enabled save button stands for unsaved changes, so going back asks for confirmation
         // first instead of leaving at once.
-        if (ModeloApresentacao.IsSalvarEnabled)
+        if (ModeloApresentacao.PodeSalvar)
             PopUpNaoSalvo.OpenDialogCommand.Execute(null);
         else
             ModeloApresentacao.ComandoVoltar.Execute(null);

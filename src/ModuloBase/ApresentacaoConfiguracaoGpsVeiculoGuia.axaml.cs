@@ -7,7 +7,6 @@ using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using RelativePoint = Avalonia.RelativePoint;
-using Solribex.Maquina.Cadastro.ModeloAplicacao;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Assets;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes.ModuloBase;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.DependencyInversion;
 using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.Configuracoes.ModuloBase;
+using Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.Configuracoes.ModuloGuia;
 
 namespace Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.DependencyInversion;
 
@@ -27,5 +28,7 @@ public sealed class ControladorVeiculoApresentacaoContainerRegistration : Immuta
         // Transient, so each resolution yields a new screen instance.
         yield return CreateTransient<ApresentacaoConfiguracaoBarraDeLuzVeiculo>().WithAbstractions();
         yield return CreateTransient<ApresentacaoConfiguracaoVeiculoVeiculo>().WithAbstractions();
+        yield return CreateTransient<ApresentacaoConfiguracaoGpsVeiculoGuia>().WithAbstractions();
+        yield return CreateTransient<ApresentacaoConfiguracaoGeralVeiculoGuia>().WithAbstractions();
     }
 }

@@ -1,0 +1,15 @@
+using Avalonia;
+using Avalonia.Headless;
+using Avalonia.Themes.Fluent;
+using Solribex.Maquina.Controladores.ControladorVeiculo.Tests;
+
+[assembly: AvaloniaTestApplication(typeof(AplicacaoTeste))]
+
+namespace Solribex.Maquina.Controladores.ControladorVeiculo.Tests;
+
+public sealed class AplicacaoTeste : Application
+{
+    public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<AplicacaoTeste>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
+
+    public override void Initialize() => Styles.Add(new FluentTheme());
+}
