@@ -86,21 +86,4 @@ public class TelaBarraDeLuzTestes
         terminal.Digitar("0", campo: 1);
         Assert.False(terminal.Botao("Salvar").IsEffectivelyEnabled);
     }
-
-    [AvaloniaFact]
-    public void Falha_ao_guardar_abre_o_erro_que_fecha()
-    {
-        var arquivoComum = Path.GetTempFileName();
-        var terminal = Abrir(new Terminal { Arquivo = Path.Combine(arquivoComum, "configuracoes.json") });
-        terminal.Digitar("33");
-        terminal.Clicar("Salvar");
-
-        var erro = terminal.PopUp("ErroPopUp");
-        Assert.True(erro.IsVisible);
-        Assert.Contains("Erro inesperado", Terminal.Textos(erro));
-        Assert.False(terminal.PopUp("SalvarPopUp").IsVisible);
-        terminal.Clicar("Fechar", erro);
-        Assert.False(erro.IsVisible);
-        Assert.True(terminal.Botao("Salvar").IsEffectivelyEnabled);
-    }
 }

@@ -40,12 +40,20 @@ public class TelasVeiculoTestes
         Assert.Equal(1, reaberta.Voltas);
     }
 
+    public static TheoryData<Type, Type> TodasAsTelas => new()
+    {
+        { typeof(ApresentacaoConfiguracaoBarraDeLuzVeiculo), typeof(ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo) },
+        { typeof(ApresentacaoConfiguracaoVeiculoVeiculo), typeof(ModeloApresentacaoConfiguracaoVeiculoGuia) },
+        { typeof(ApresentacaoConfiguracaoGpsVeiculoGuia), typeof(ModeloApresentacaoConfiguracaoGpsVeiculoGuia) },
+        { typeof(ApresentacaoConfiguracaoGeralVeiculoGuia), typeof(ModeloApresentacaoConfiguracaoGeralVeiculoGuia) },
+    };
+
     [AvaloniaTheory]
-    [MemberData(nameof(Telas))]
-    public void Falha_ao_guardar_abre_o_erro_que_fecha(Type tela, Type modelo, string digitado, string campo, string? exibido)
+    [MemberData(nameof(TodasAsTelas))]
+    public void Falha_ao_guardar_abre_o_erro_que_fecha(Type tela, Type modelo)
     {
         var terminal = new Terminal { Arquivo = Path.Combine(Path.GetTempFileName(), "configuracoes.json") }.Abrir(tela, modelo);
-        terminal.Digitar(digitado);
+        terminal.Digitar("33");
         terminal.Clicar("Salvar");
 
         var erro = terminal.PopUp("ErroPopUp");
@@ -54,5 +62,6 @@ public class TelasVeiculoTestes
         Assert.False(terminal.PopUp("SalvarPopUp").IsVisible);
         terminal.Clicar("Fechar", erro);
         Assert.False(erro.IsVisible);
+        Assert.True(terminal.Botao("Salvar").IsEffectivelyEnabled);
     }
 }
