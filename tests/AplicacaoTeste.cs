@@ -11,5 +11,11 @@ public sealed class AplicacaoTeste : Application
 {
     public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<AplicacaoTeste>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
 
-    public override void Initialize() => Styles.Add(new FluentTheme());
+    public override void Initialize()
+    {
+        // The displayed decimals follow the culture; the tests expect the invariant one.
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+        System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+        Styles.Add(new FluentTheme());
+    }
 }

@@ -79,8 +79,8 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 
         var botaoFechar = new VButton();
         // The close command is bound by element name, looked up in this screen's name scope, so an
-        // element named "SalvarPopUp" must be registered there. Its DialogHost's close-dialog command is what
-        // dismisses the dialog.
+        // element named "SalvarPopUp" must be registered there. Its DialogHost's close-dialog command
+        // is what dismisses the dialog.
         botaoFechar.Bind(Button.CommandProperty, new Binding
         {
             ElementName = "SalvarPopUp",
