@@ -451,6 +451,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<
     {
         // Loads an embedded asset from this assembly. The file name must match a resource under
         // Assets, or loading fails while the screen is built.
-        return new Bitmap(AssetLoader.Open(new Uri(CaminhoAssets + arquivo)));
+        using var recurso = AssetLoader.Open(new Uri(CaminhoAssets + arquivo));
+        return new Bitmap(recurso);
     }
 }

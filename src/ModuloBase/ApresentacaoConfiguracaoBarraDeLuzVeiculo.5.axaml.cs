@@ -19,14 +19,14 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
     /// </summary>
     private Grid CriarAvisoConfiguracoesNaoSalvas()
     {
-        // Opacity is set to 80 on a property whose range is 0 to 1, so it is clamped to fully
-        // opaque; the backdrop hides what lies behind it rather than tinting it.
+        // Opacity takes a value from 0 to 1; at 0.8 the backdrop dims what lies behind it rather
+        // than hiding it.
         var fundo = new Border
         {
             Background = new ImmutableSolidColorBrush(0xFF132E41),
             Effect = new BlurEffect { Radius = 30 },
             Height = 800,
-            Opacity = 80,
+            Opacity = 0.8,
             Width = 1280
         };
 
