@@ -1,13 +1,11 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data;
-using Avalonia.Interactivity;
 using Avalonia.Layout;
 using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Avalonia.Markup.Xaml;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes.ModuloBase;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Assets;

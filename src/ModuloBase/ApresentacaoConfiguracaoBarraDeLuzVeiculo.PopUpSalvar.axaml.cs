@@ -1,21 +1,15 @@
-#pragma warning disable 1591
-
 namespace Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.Configuracoes.ModuloBase;
 
-using global::Avalonia;
-using global::Avalonia.Animation;
-using global::Avalonia.Controls;
-using global::Avalonia.Controls.Templates;
-using global::Avalonia.Data;
-using global::Avalonia.Interactivity;
-using global::Avalonia.Layout;
-using global::Avalonia.Markup.Xaml;
-using global::Avalonia.Media;
-using global::Avalonia.Media.Immutable;
-using global::Avalonia.Styling;
-using global::Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
-using global::Solribex.Apresentacao.Avalonia.Preview;
-using global::Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.Templates;
+using Avalonia.Data;
+using Avalonia.Layout;
+using Avalonia.Media;
+using Avalonia.Media.Immutable;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
 using ModeloApresentacao.Assets;
 using ModeloApresentacao.Configuracoes.ModuloBase;
 using Solribex.Apresentacao.Avalonia.Buttons;
@@ -25,8 +19,6 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
     public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
     {
         InitializeInternalComponent();
-
-        #pragma warning restore 1591
     }
 
     /// <summary>

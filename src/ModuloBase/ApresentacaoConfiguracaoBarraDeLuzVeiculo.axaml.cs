@@ -1,8 +1,6 @@
 using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
-using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao;
-using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes.ModuloBase;
 
 namespace Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.Configuracoes.ModuloBase;
