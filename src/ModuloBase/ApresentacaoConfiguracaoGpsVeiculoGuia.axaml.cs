@@ -1,14 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
 using Avalonia.Controls;
-using Avalonia.Controls.Primitives;
-using Avalonia.Input.TextInput;
-using Avalonia.Layout;
 using Avalonia.Markup.Xaml;
-using Avalonia.Media;
-using Avalonia.Media.Immutable;
-using RelativePoint = Avalonia.RelativePoint;
+using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Headers;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Assets;
 using Solribex.Maquina.Controladores.ControladorVeiculo.ModeloApresentacao.Configuracoes.ModuloBase;
 
 namespace Solribex.Maquina.Controladores.ControladorVeiculo.Apresentacao.Configuracoes.ModuloBase;
@@ -22,11 +18,11 @@ public class ApresentacaoConfiguracaoGpsVeiculoGuia : UserControl<
     /// Set by InitializeComponent; each stays null if no name scope is found or the name is absent
     /// from it.
     /// </summary>
-    internal Solribex.Apresentacao.Avalonia.Headers.VHeader BarraStatus;
-    internal Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost SalvarPopUp;
-    internal Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost ErroPopUp;
-    internal Solribex.Apresentacao.Avalonia.Buttons.VButton VoltarButton;
-    internal Solribex.Apresentacao.Avalonia.Buttons.VButton BotaoSalvar;
+    internal VHeader BarraStatus;
+    internal DialogHost SalvarPopUp;
+    internal DialogHost ErroPopUp;
+    internal VButton VoltarButton;
+    internal VButton BotaoSalvar;
 
     public ApresentacaoConfiguracaoGpsVeiculoGuia()
     {
@@ -50,10 +46,10 @@ public class ApresentacaoConfiguracaoGpsVeiculoGuia : UserControl<
             AvaloniaXamlLoader.Load(this);
 
         var ns = this.FindNameScope();
-        BarraStatus = ns?.Find<Solribex.Apresentacao.Avalonia.Headers.VHeader>("BarraStatus");
-        SalvarPopUp = ns?.Find<Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost>("SalvarPopUp");
-        ErroPopUp = ns?.Find<Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost>("ErroPopUp");
-        VoltarButton = ns?.Find<Solribex.Apresentacao.Avalonia.Buttons.VButton>("VoltarButton");
-        BotaoSalvar = ns?.Find<Solribex.Apresentacao.Avalonia.Buttons.VButton>("BotaoSalvar");
+        BarraStatus = ns?.Find<VHeader>("BarraStatus");
+        SalvarPopUp = ns?.Find<DialogHost>("SalvarPopUp");
+        ErroPopUp = ns?.Find<DialogHost>("ErroPopUp");
+        VoltarButton = ns?.Find<VButton>("VoltarButton");
+        BotaoSalvar = ns?.Find<VButton>("BotaoSalvar");
     }
 }
