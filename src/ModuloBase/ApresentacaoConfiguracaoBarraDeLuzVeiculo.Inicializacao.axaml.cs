@@ -10,8 +10,8 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 {
     /// <summary>
     /// Code-behind for the XAML error popup; the generic base supplies the presentation model and
-    /// navigation identity. Registers the three pop-up templates under the keys the dialog hosts
-    /// read, then builds the screen in code.
+    /// navigation identity. The markup brings the error pop-up's template; the other two are
+    /// registered here under the keys the dialog hosts read, then the screen is built in code.
     /// </summary>
     private void InitializeInternalComponent()
     {
